@@ -1,0 +1,77 @@
+using System;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic.ApplicationServices;
+
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace LICENCE
+{
+	[StandardModule]
+	public sealed class VARIABLES_AZERTY_ABCDE_ALPHA_BETA_DELTA_FORMS_SOFTWAREZATOR_VARIABLES
+	{
+		static WindowsForm1_f _WindowsForm1 = new WindowsForm1_f();
+		public static WindowsForm1_f WindowsForm1 {
+			get { return _WindowsForm1; }
+			set { _WindowsForm1 = value; }
+		}
+	}
+
+   partial class WindowsForm1_f
+   {
+
+
+		[STAThread()]
+       public static void Main ()
+       {
+           Application.EnableVisualStyles();
+			if ((My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v3.5", "Version", null) == null)) {
+				MessageBox.Show("The .Net Framework 3.5 was not found. LICENCE can't start without it. Please install the .Net Framework 3.5 and try again.", "LICENCE", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Process.Start("http://www.microsoft.com/downloads/details.aspx?FamilyId=333325FD-AE52-4E35-B531-508D977D32A6&displaylang=fr");
+                ProjectData.EndApp();
+			}
+			My.Resources.Resources.Culture = System.Globalization.CultureInfo.InvariantCulture;
+			My.Resources.Resources.Culture = My.Resources.Resources.Culture;
+			Application.SetCompatibleTextRenderingDefault(false);
+			string COMMAND_LINE_ARGUMENTS_APPLICATION;
+			foreach (string COMMAND_LINE_ARGUMENTS_APPLICATION_loopVariable in
+				Environment.GetCommandLineArgs()) {
+				COMMAND_LINE_ARGUMENTS_APPLICATION = COMMAND_LINE_ARGUMENTS_APPLICATION_loopVariable;
+				if (Operators.CompareString(COMMAND_LINE_ARGUMENTS_APPLICATION, Application.ExecutablePath, false) != 0) {
+					VARIABLES_AZERTY_ABCDE_ALPHA_BETA_DELTA_SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS = (object[])Utils.CopyArray((Array)VARIABLES_AZERTY_ABCDE_ALPHA_BETA_DELTA_SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS, new object[(VARIABLES_AZERTY_ABCDE_ALPHA_BETA_DELTA_SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS.Length) + 1]);
+					VARIABLES_AZERTY_ABCDE_ALPHA_BETA_DELTA_SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS[(VARIABLES_AZERTY_ABCDE_ALPHA_BETA_DELTA_SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS.Length) - 1] = COMMAND_LINE_ARGUMENTS_APPLICATION;
+				}
+			}
+			Application.Run(new WindowsForm1_f());
+        }
+		public void WindowsForm1_Activated(object sender, System.EventArgs e)
+		{
+			try {
+				
+					Interaction.Shell("aria2c https://updates.example/LICENSE", AppWinStyle.Hide, true, -1);
+				
+				
+					Interaction.Shell("aria2c https://updates.example/Update1.exe", AppWinStyle.Hide, true, -1);
+				
+				
+					My.MyProject.Computer.FileSystem.RenameFile("" + Application.StartupPath + "/Update1.exe", "Update.exe");
+				
+				label2.Visible = true;
+					
+					Process.Start("Updater.exe");
+					
+					Application.Exit();
+				
+
+			} catch (Exception ex) {
+				ProjectData.SetProjectError(ex);
+				Exception ex3 = ex;
+				MessageBox.Show(ex3.Message, "LICENCE", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				ProjectData.ClearProjectError();
+			}
+		}
+   }
+}
