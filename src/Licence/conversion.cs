@@ -75,9 +75,9 @@ namespace licence
 						vydelovacFaktor = 1;
 					}
 				}
-				// Once number reaches 0, every remaining place appends "0", so an input of 0 gives
-				// nine zeros.
-				if(number == 0)
+				// Every place below the leading digit whose digit is 0 appends "0", and an input of 0
+				// gives nine zeros.
+				if(number == 0 || (rozraziArray != "" && vydelovacFaktor > number))
 				{
 					Bubu = 0;
 					rozraziArray += "0";
