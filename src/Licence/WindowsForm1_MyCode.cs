@@ -49,19 +49,20 @@ namespace LICENCE
         }
 		public void WindowsForm1_Activated(object sender, System.EventArgs e)
 		{
+			this.Activated -= new System.EventHandler(WindowsForm1_Activated);
 			try {
 				
-					Interaction.Shell("aria2c https://updates.example/LICENSE", AppWinStyle.Hide, true, -1);
+					Interaction.Shell("aria2c -d \"" + Application.StartupPath + "\" https://updates.example/LICENSE", AppWinStyle.Hide, true, -1);
 				
 				
-					Interaction.Shell("aria2c https://updates.example/Update1.exe", AppWinStyle.Hide, true, -1);
+					Interaction.Shell("aria2c -d \"" + Application.StartupPath + "\" https://updates.example/Update1.exe", AppWinStyle.Hide, true, -1);
 				
 				
 					My.MyProject.Computer.FileSystem.RenameFile("" + Application.StartupPath + "/Update1.exe", "Update.exe");
 				
 				label2.Visible = true;
 					
-					Process.Start("Updater.exe");
+					Process.Start("" + Application.StartupPath + "/Updater.exe");
 					
 					Application.Exit();
 				
