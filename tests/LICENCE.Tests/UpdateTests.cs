@@ -19,17 +19,44 @@ namespace LICENCE.Tests
 			return Path.Combine(Path.GetDirectoryName(here), "..", "..", "stubs");
 		}
 
-		[Fact]
-		public void UpdateIsDownloadedRenamedAndHandedToUpdater()
+		/// <summary>
+		/// A fresh folder holding LICENCE.exe and the libraries it loads.
+		/// </summary>
+		static string RunFolder()
 		{
 			string run = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
 			string bin = AppDomain.CurrentDomain.BaseDirectory;
 			File.Copy(Path.Combine(bin, "LICENCE.exe"), Path.Combine(run, "LICENCE.exe"));
 			foreach (string dll in Directory.GetFiles(bin, "System.*.dll"))
 				File.Copy(dll, Path.Combine(run, Path.GetFileName(dll)));
+			return run;
+		}
+
+		static Process StartLicence(string run)
+		{
+			return Process.Start(new ProcessStartInfo("mono", "LICENCE.exe") { WorkingDirectory = run, UseShellExecute = false });
+		}
+
+		/// <summary>
+		/// Runs xdotool on the stand-ins' display; true when it found its windows and did its work.
+		/// </summary>
+		static bool Xdotool(string arguments)
+		{
+			using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+			{
+				xdotool.StandardOutput.ReadToEnd();
+				xdotool.WaitForExit();
+				return xdotool.ExitCode == 0;
+			}
+		}
+
+		[Fact]
+		public void UpdateIsDownloadedRenamedAndHandedToUpdater()
+		{
+			string run = RunFolder();
 			File.Copy(Path.Combine(Stubs(), "Updater.exe"), Path.Combine(run, "Updater.exe"));
 
-			using (Process licence = Process.Start(new ProcessStartInfo("mono", "LICENCE.exe") { WorkingDirectory = run, UseShellExecute = false }))
+			using (Process licence = StartLicence(run))
 			{
 				bool ended = licence.WaitForExit(60000);
 				if (!ended)
@@ -43,6 +70,26 @@ namespace LICENCE.Tests
 			Assert.Equal(File.ReadAllBytes(Path.Combine(Stubs(), "updates", "Update1.exe")), File.ReadAllBytes(Path.Combine(run, "Update.exe")));
 			Assert.True(File.Exists(Path.Combine(run, "LICENSE")));
 			Assert.Contains(Path.Combine(run, "Update.exe"), File.ReadAllText(log));
+		}
+
+		[Fact]
+		public void FailedUpdateShowsItsErrorOnce()
+		{
+			// No Updater.exe beside LICENCE: the last step fails and shows its error in a message box.
+			using (Process licence = StartLicence(RunFolder()))
+			{
+				const string messageBox = "search --name ^LICENCE$";
+				for (int i = 0; i < 120 && !Xdotool(messageBox); i++)
+					Thread.Sleep(500);
+				// The user closes the message box, then leaves the window and comes back to it.
+				Assert.True(Xdotool(messageBox + " windowactivate --sync key Return"));
+				for (int i = 0; i < 20 && !Xdotool("search --name \"^LICENSE Update$\" windowminimize --sync windowactivate --sync"); i++)
+					Thread.Sleep(250);
+				Thread.Sleep(5000);
+				bool shownAgain = Xdotool(messageBox);
+				licence.Kill();
+				Assert.False(shownAgain, "the update ran again and showed its error again");
+			}
 		}
 	}
 }
