@@ -83,11 +83,14 @@ namespace LICENCE.Tests
 					Thread.Sleep(500);
 				// The user closes the message box, then leaves the window and comes back to it.
 				Assert.True(Xdotool(messageBox + " windowactivate --sync key Return"));
-				for (int i = 0; i < 20 && !Xdotool("search --name \"^LICENSE Update$\" windowminimize --sync windowactivate --sync"); i++)
+				bool returned = false;
+				for (int i = 0; i < 20 && !(returned = Xdotool("search --name \"^LICENSE Update$\" windowminimize --sync sleep 1 windowactivate --sync")); i++)
 					Thread.Sleep(250);
-				Thread.Sleep(5000);
-				bool shownAgain = Xdotool(messageBox);
+				bool shownAgain = false;
+				for (int i = 0; i < 20 && !(shownAgain = Xdotool(messageBox)); i++)
+					Thread.Sleep(250);
 				licence.Kill();
+				Assert.True(returned, "the window could not be left and activated again");
 				Assert.False(shownAgain, "the update ran again and showed its error again");
 			}
 		}
