@@ -9,9 +9,9 @@ namespace LICENCE
     using LICENCE;
 
     [StandardModule]
-    public sealed class VARIABLES_AZERTY_ABCDE_ALPHA_BETA_DELTA_SOFTWAREZATOR_VARIABLES
+    public sealed class SOFTWAREZATOR_VARIABLES
     {
-        public static string VARIABLES_SOFTWAREZATOR_CURRENT_PLUGIN_VARIABLES;
+        public static string SOFTWAREZATOR_CURRENT_PLUGIN;
         public static object[] ALL_ARGUMENTS_APPLICATIONS = new object[0];
         public static object ALLUSERPROFILE = Environment.GetEnvironmentVariable("ALLUSERPROFILE");
         public static object APPDATA = Environment.GetEnvironmentVariable("APPDATA");
