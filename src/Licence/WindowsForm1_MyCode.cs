@@ -34,14 +34,11 @@ namespace LICENCE
                 ProjectData.EndApp();
 			}
 			My.Resources.Resources.Culture = System.Globalization.CultureInfo.InvariantCulture;
-			My.Resources.Resources.Culture = My.Resources.Resources.Culture;
 			Application.SetCompatibleTextRenderingDefault(false);
-			string COMMAND_LINE_ARGUMENTS_APPLICATION;
-			foreach (string COMMAND_LINE_ARGUMENTS_APPLICATION_loopVariable in
+			foreach (string COMMAND_LINE_ARGUMENTS_APPLICATION in
 				Environment.GetCommandLineArgs()) {
-				COMMAND_LINE_ARGUMENTS_APPLICATION = COMMAND_LINE_ARGUMENTS_APPLICATION_loopVariable;
-				if (Operators.CompareString(COMMAND_LINE_ARGUMENTS_APPLICATION, Application.ExecutablePath, false) != 0) {
-					SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS = (object[])Utils.CopyArray((Array)SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS, new object[(SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS.Length) + 1]);
+				if (COMMAND_LINE_ARGUMENTS_APPLICATION != Application.ExecutablePath) {
+					SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS = (object[])Utils.CopyArray(SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS, new object[(SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS.Length) + 1]);
 					SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS[(SOFTWAREZATOR_VARIABLES.ALL_ARGUMENTS_APPLICATIONS.Length) - 1] = COMMAND_LINE_ARGUMENTS_APPLICATION;
 				}
 			}
@@ -58,20 +55,17 @@ namespace LICENCE
 					Interaction.Shell("aria2c -d \"" + Application.StartupPath + "\" https://updates.example/Update1.exe", AppWinStyle.Hide, true, -1);
 				
 				
-					My.MyProject.Computer.FileSystem.RenameFile("" + Application.StartupPath + "/Update1.exe", "Update.exe");
+					My.MyProject.Computer.FileSystem.RenameFile(Application.StartupPath + "/Update1.exe", "Update.exe");
 				
 				label2.Visible = true;
 					
-					Process.Start("" + Application.StartupPath + "/Updater.exe");
+					Process.Start(Application.StartupPath + "/Updater.exe");
 					
 					Application.Exit();
 				
 
 			} catch (Exception ex) {
-				ProjectData.SetProjectError(ex);
-				Exception ex3 = ex;
-				MessageBox.Show(ex3.Message, "LICENCE", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-				ProjectData.ClearProjectError();
+				MessageBox.Show(ex.Message, "LICENCE", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
    }
