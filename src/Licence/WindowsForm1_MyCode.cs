@@ -3,7 +3,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.ApplicationServices;
 
-using System;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;

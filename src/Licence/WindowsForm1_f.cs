@@ -2,7 +2,6 @@ using System;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
-using System;
 using System.Windows.Forms;
 
 namespace LICENCE
@@ -45,7 +44,7 @@ namespace LICENCE
 			//label2
 			//
 			this.label2.Font = new System.Drawing.Font("Segoe UI", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label2.ForeColor = System.Drawing.Color.FromArgb(Conversion.Int(0), Conversion.Int(192), Conversion.Int(0));
+			this.label2.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.label2.Location = new System.Drawing.Point(96, 168);
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(98, 44);
