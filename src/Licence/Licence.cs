@@ -38,7 +38,7 @@ namespace licence
 			{
 				klic = (klic * 31 + znak) % 78815638671875;
 			}
-			return Conversion.Conversion10To60(klic);
+			return Conversion.Conversion10To35(klic);
 		}
 		#endregion
 

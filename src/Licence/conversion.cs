@@ -16,10 +16,10 @@ namespace licence
 		/// <summary>
 		/// převede číslo z desítkové soustavy na řetězec v pětatřicítkové soustavě
 		/// </summary>
-		public static  string Conversion10To60(long number)
+		public static  string Conversion10To35(long number)
 		{
 			// Digit table for base 35: value 10 is "a" and 34 is "y". The lookups in
-			// Conversion60To10 are case-sensitive.
+			// Conversion35To10 are case-sensitive.
 			SortedList slstNumeral = new SortedList();
 			slstNumeral.Add(0,"0");
 			slstNumeral.Add(1,"1");
@@ -113,7 +113,7 @@ namespace licence
 		/// <summary>
 		/// metoda pro konverzi řetězce v pětatřicítkové soustavě do desítkové soustavy
 		/// </summary>
-		public static long Conversion60To10(string strNumber)
+		public static long Conversion35To10(string strNumber)
 		{
 			SortedList slstNumeral = new SortedList();
 			slstNumeral.Add(0,"0");

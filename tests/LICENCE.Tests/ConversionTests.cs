@@ -14,8 +14,8 @@ namespace LICENCE.Tests
 		[InlineData(2251875390626L, "100000001")]
 		public void NumberIsWrittenInBase35AndReadBack(long cislo, string zapis)
 		{
-			Assert.Equal(zapis, Conversion.Conversion10To60(cislo));
-			Assert.Equal(cislo, Conversion.Conversion60To10(zapis));
+			Assert.Equal(zapis, Conversion.Conversion10To35(cislo));
+			Assert.Equal(cislo, Conversion.Conversion35To10(zapis));
 		}
 	}
 }
