@@ -58,54 +58,54 @@ namespace licence
 			slstNumeral.Add(34,"y");
 			slstNumeral.Add(35,"z");
 
-			string rozraziArray  = "";
+			string vysledek  = "";
 
-			int nasType = 9;
+			int rad = 9;
 			long vydelovacFaktor = 1;
-			long Bubu = 0;
-			// Nine places, highest first. The inner loop sets vydelovacFaktor to 35^(nasType-1),
+			long nasobek = 0;
+			// Nine places, highest first. The inner loop sets vydelovacFaktor to 35^(rad-1),
 			// running from 35^8 down to 35^0.
-			for(int PrimariNumeracni=1;PrimariNumeracni<10; PrimariNumeracni++)
+			for(int misto=1;misto<10; misto++)
 			{
-				for(int VyaceslavacifSytu = 1; VyaceslavacifSytu < nasType; VyaceslavacifSytu++)
+				for(int mocnina = 1; mocnina < rad; mocnina++)
 				{
 					vydelovacFaktor *= 35;
-					if(nasType == 0) 
+					if(rad == 0) 
 					{
 						vydelovacFaktor = 1;
 					}
 				}
 				// Every place below the leading digit whose digit is 0 appends "0", and an input of 0
 				// gives nine zeros.
-				if(number == 0 || (rozraziArray != "" && vydelovacFaktor > number))
+				if(number == 0 || (vysledek != "" && vydelovacFaktor > number))
 				{
-					Bubu = 0;
-					rozraziArray += "0";
+					nasobek = 0;
+					vysledek += "0";
 				}
 				// Places above the leading digit append nothing. For 35, seven places are skipped,
 				// then "1" and "0" give "10".
 				if(vydelovacFaktor  <= number)
 				{
-					Int32 COunterHawardKorty = 1;
+					Int32 nasobitel = 1;
 					// Counts up to the first multiple of the place value that exceeds number. One
 					// less is the digit, and its value is subtracted.
 					while(true)
 					{
-						Bubu = COunterHawardKorty * vydelovacFaktor;
-						if(Bubu > number)
+						nasobek = nasobitel * vydelovacFaktor;
+						if(nasobek > number)
 						{
-							number = number -  (COunterHawardKorty-1) * vydelovacFaktor ;
-							rozraziArray += slstNumeral[(COunterHawardKorty-1)];
+							number = number -  (nasobitel-1) * vydelovacFaktor ;
+							vysledek += slstNumeral[(nasobitel-1)];
 							break;
 						}						
-						COunterHawardKorty++;
+						nasobitel++;
 					}
 				}
 				vydelovacFaktor = 1;
-				nasType--;
-				Bubu = 0;
+				rad--;
+				nasobek = 0;
 			}
-			return rozraziArray;
+			return vysledek;
 		}
 		#endregion
 
@@ -159,15 +159,15 @@ namespace licence
 			int strlength = strNumber.Length;
 			long faktor = 1;
 			long number = 0;
-			for(int nasitaktor=1; nasitaktor<=strlength; nasitaktor++)
+			for(int pozice=1; pozice<=strlength; pozice++)
 			{
-				for(int FAktFinalor = 1; FAktFinalor <= (strlength-nasitaktor); FAktFinalor++)
+				for(int mocnina = 1; mocnina <= (strlength-pozice); mocnina++)
 				{
 					faktor *= 35;
 				}
 				// IndexOfValue returns -1 for a character not in the table, including upper-case
 				// letters, which subtracts that place value.
-				number += faktor * slstNumeral.IndexOfValue(strNumber[nasitaktor - 1] +""); ;
+				number += faktor * slstNumeral.IndexOfValue(strNumber[pozice - 1] +"");
 				faktor = 1;
 			}
 			return number;
