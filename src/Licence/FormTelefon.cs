@@ -224,7 +224,7 @@ namespace licence
 		private void getHardwareKey()
 		{
 			
-			hardverovyKlic.Text = aktualniLic.returnHWKey().ToString();
+			hardverovyKlic.Text = aktualniLic.returnHWKey();
 		}
 		#region Button storno
 		/// <summary>
