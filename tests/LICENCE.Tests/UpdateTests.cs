@@ -50,6 +50,17 @@ namespace LICENCE.Tests
 			}
 		}
 
+		/// <summary>
+		/// Runs xdotool until it does its work, at most tries times, pausing between tries.
+		/// </summary>
+		static bool XdotoolWithin(string arguments, int tries, int pause)
+		{
+			for (int i = 0; i < tries; i++, Thread.Sleep(pause))
+				if (Xdotool(arguments))
+					return true;
+			return false;
+		}
+
 		[Fact]
 		public void UpdateIsDownloadedRenamedAndHandedToUpdater()
 		{
@@ -79,16 +90,11 @@ namespace LICENCE.Tests
 			using (Process licence = StartLicence(RunFolder()))
 			{
 				const string messageBox = "search --name ^LICENCE$";
-				for (int i = 0; i < 120 && !Xdotool(messageBox); i++)
-					Thread.Sleep(500);
+				XdotoolWithin(messageBox, 120, 500);
 				// The user closes the message box, then leaves the window and comes back to it.
 				Assert.True(Xdotool(messageBox + " windowactivate --sync key Return"));
-				bool returned = false;
-				for (int i = 0; i < 20 && !(returned = Xdotool("search --name \"^LICENSE Update$\" windowminimize --sync sleep 1 windowactivate --sync")); i++)
-					Thread.Sleep(250);
-				bool shownAgain = false;
-				for (int i = 0; i < 20 && !(shownAgain = Xdotool(messageBox)); i++)
-					Thread.Sleep(250);
+				bool returned = XdotoolWithin("search --name \"^LICENSE Update$\" windowminimize --sync sleep 1 windowactivate --sync", 20, 250);
+				bool shownAgain = XdotoolWithin(messageBox, 20, 250);
 				licence.Kill();
 				Assert.True(returned, "the window could not be left and activated again");
 				Assert.False(shownAgain, "the update ran again and showed its error again");
